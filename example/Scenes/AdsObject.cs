@@ -1,0 +1,6 @@
+public static class AdsObject
+{
+    public static void Build()
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public static class DressUpScenes
+{
+    public static void Register()
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public static class DyeShavingScenes
+{
+    public static void Register()
+    {
+    }
+}

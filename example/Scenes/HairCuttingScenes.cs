@@ -1,0 +1,6 @@
+public static class HairCuttingScenes
+{
+    public static void Register()
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public static class WashingScenes
+{
+    public static void Register()
+    {
+    }
+}
