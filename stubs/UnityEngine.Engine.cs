@@ -30,6 +30,7 @@ namespace UnityEngine
         static string pendingScene;
         static GameObject mouseTarget;
         internal static bool mouseHeld;
+        static bool mouseWasHeld;
         internal static KeyCode? keyUp, nextKeyUp;
 
         public static IEnumerable<GameObject> Objects => objects.Where(o => !o.destroyed);
@@ -41,7 +42,7 @@ namespace UnityEngine
         {
             foreach (var o in objects) o.destroyed = true;
             objects.Clear(); destroyQueue.Clear(); invokes.Clear(); contacts.Clear();
-            pendingScene = null; mouseTarget = null; mouseHeld = false;
+            pendingScene = null; mouseTarget = null; mouseHeld = mouseWasHeld = false;
             keyUp = nextKeyUp = null; QuitRequested = false; ActiveScene = ""; Time.time = 0;
         }
 
@@ -138,22 +139,18 @@ namespace UnityEngine
 
         static void Mouse()
         {
-            if (mouseHeld && mouseTarget == null)
+            if (mouseHeld && !mouseWasHeld && Camera.main != null)
             {
-                if (Camera.main == null) return;
                 Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 mouseTarget = objects.Where(o => !o.destroyed && o.activeInHierarchy)
                     .Where(o => o.components.OfType<BoxCollider>().Any(b => !b.destroyed && b.enabled && Inside(p, o.transform.position + b.center, b.size)))
                     .LastOrDefault();
                 if (mouseTarget != null) Send(mouseTarget, "OnMouseDown");
             }
-            else if (mouseHeld) Send(mouseTarget, "OnMouseDrag");
-            else if (!ReferenceEquals(mouseTarget, null))
-            {
-                var target = mouseTarget;
-                mouseTarget = null;
-                if (!target.destroyed) Send(target, "OnMouseUp");
-            }
+            else if (mouseHeld && mouseTarget != null) Send(mouseTarget, "OnMouseDrag");
+            else if (!mouseHeld && mouseTarget != null) Send(mouseTarget, "OnMouseUp");
+            if (!mouseHeld) mouseTarget = null;
+            mouseWasHeld = mouseHeld;
         }
 
         static bool Inside(Vector3 p, Vector3 center, Vector3 size) =>
