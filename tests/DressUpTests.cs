@@ -12,7 +12,7 @@ public class DressUpTests
         GameManager.Instance.Straight = true; GameManager.Instance.ColorType = 2;
         try { Play.Do("scene DressUpMen2", "frames 1"); }
         finally { GameManager.Instance.Straight = false; }
-        Assert.Matches("active=True .*sprite=(none|StraightHair/2)", Play.Show("StraightHair"));
+        Assert.Matches("active=True .*sprite=StraightHair/2", Play.Show("StraightHair"));
         Assert.Contains("active=False", Play.Show("CurlyHair"));
         Assert.Contains("alpha=1 sprite=shirts/5", Play.Do("click SelectShirts 5", "show Shirts"));
         Assert.Contains("alpha=0", Play.Do("frames 75", "show Smile"));
