@@ -74,7 +74,7 @@ public class MenuTests
         for (int i = 0; i < scenes.Length; i++)
         {
             Play.Do("scene SelectionScene");
-            Assert.Contains(scenes[i], Play.Do("click SelectLevel " + (i + 1), "frames 1"));
+            Assert.Contains("Scene loaded: " + scenes[i], Play.Do("click SelectLevel " + (i + 1), "frames 1"));
         }
         Play.Do("scene SelectionScene");
         Assert.DoesNotContain("Scene loaded", Play.Do("click SelectLevel 6", "frames 1"));
