@@ -270,7 +270,7 @@ public class BrushDrag : MonoBehaviour
         }
 
         //Trimmer
-        if (gameObject.transform.name == "Tirmmer")
+        if (gameObject.transform.name == "Trimmer")
         {
             GameObject.Find("TrimerSound").GetComponent<AudioSource>().Stop();
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1, 0f);
@@ -295,7 +295,7 @@ public class BrushDrag : MonoBehaviour
         }
 	
 		//Trimmer2
-		if (gameObject.transform.name == "Tirmmer2")
+		if (gameObject.transform.name == "Trimmer2")
 		{
 			gameObject.transform.localRotation = Quaternion.Euler(0, 0, 0f);
 			GameObject.Find("TrimerSound").GetComponent<AudioSource>().Stop();
