@@ -61,7 +61,7 @@ public class DyeShavingTests
         Play.Do(Drag("Trimmer2", "Mask", 21, 21), "frames 130");
         Assert.Contains("alpha=1", Play.Show("Smile"));
         Assert.InRange(PlayerPrefs.GetInt("TotalCoins"), 20, 29);
-        Assert.Contains("DressUpMen2", Play.Do("click NextCall", "frames 1"));
+        Assert.Contains("Scene loaded: DressUpMen2", Play.Do("click NextCall", "frames 1"));
         Assert.Contains("Scene loaded: SelectionScene", Play.Do("scene ShavingScene", "click Home", "frames 1"));
     }
 }

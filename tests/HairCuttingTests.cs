@@ -24,7 +24,7 @@ public class HairCuttingTests
         Play.Do("drag straightner " + Patches("Straight", 1, 46), "frames 130");
         Assert.True(GameManager.Instance.Straight);
         Assert.InRange(Coins, 100, 145);
-        Assert.Contains("DyeSceneMen2", Play.Do("click NextCall", "frames 1"));
+        Assert.Contains("Scene loaded: DyeSceneMen2", Play.Do("click NextCall", "frames 1"));
         Assert.Contains("Scene loaded: SelectionScene", Play.Do("scene HairCutting", "click Home", "frames 1"));
     }
 
@@ -63,7 +63,7 @@ public class HairCuttingTests
         Play.Do("drag Dryer RightSideBlow", "frames 130");
         Assert.True(GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0);
         Assert.InRange(Coins, 20, 29);
-        Assert.Contains("DressUpGirl2", Play.Do("click NextCall", "frames 1"));
+        Assert.Contains("Scene loaded: DressUpGirl2", Play.Do("click NextCall", "frames 1"));
         Assert.Contains("Scene loaded: SelectionScene", Play.Do("scene HairCuttingGirl1", "click Home", "frames 1"));
     }
 }

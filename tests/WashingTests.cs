@@ -29,7 +29,7 @@ public class WashingTests
         Assert.InRange(total, 120, 129);
         Assert.Contains("text=" + total, Play.Show("CoinsAre"));
         Assert.Contains("pos=(2.87, 0.50, 1.00)", Play.Show("Next"));
-        Assert.Contains("HairCuttingMen3", Play.Do("click NextCall", "frames 1"));
+        Assert.Contains("Scene loaded: HairCuttingMen3", Play.Do("click NextCall", "frames 1"));
         Play.Do("scene WashingScene");
         Assert.Contains("Scene loaded: SelectionScene", Play.Do("click Home", "frames 1"));
     }
@@ -42,7 +42,7 @@ public class WashingTests
         Assert.DoesNotContain("Exception", Wash(13));
         Assert.InRange(PlayerPrefs.GetInt("TotalCoins"), 20, 29);
         Assert.Equal(0f, Alpha("Hair33"));
-        Assert.Contains("HairCuttingGirl2", Play.Do("click NextCall", "frames 1"));
+        Assert.Contains("Scene loaded: HairCuttingGirl2", Play.Do("click NextCall", "frames 1"));
     }
 
     [Fact]
