@@ -97,48 +97,32 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    public class InterstitialAd
+    public class InterstitialAd : FullScreenAd
     {
-        private readonly string adUnitId;
-        private bool loaded;
-
-        public InterstitialAd(string adUnitId)
-        {
-            this.adUnitId = adUnitId;
-        }
-
-        public void LoadAd(AdRequest request)
-        {
-            loaded = true;
-            Debug.Log("AdMob interstitial " + adUnitId + " loaded");
-        }
-
-        public bool IsLoaded()
-        {
-            return MobileAds.initialized && loaded;
-        }
-
-        public void Show()
-        {
-            Debug.Log("AdMob interstitial " + adUnitId + (IsLoaded() ? " shown" : " not ready, not shown"));
-            loaded = false;
-        }
+        public InterstitialAd(string adUnitId) : base("interstitial", adUnitId) { }
     }
 
-    public class RewardedAd
+    public class RewardedAd : FullScreenAd
     {
-        private readonly string adUnitId;
+        public RewardedAd(string adUnitId) : base("rewarded", adUnitId) { }
+    }
+
+    /// <summary>What the interstitial and the rewarded ad share: ready once loaded and the SDK initialised; a show uses it up.</summary>
+    public abstract class FullScreenAd
+    {
+        private readonly string kind, adUnitId;
         private bool loaded;
 
-        public RewardedAd(string adUnitId)
+        protected FullScreenAd(string kind, string adUnitId)
         {
+            this.kind = kind;
             this.adUnitId = adUnitId;
         }
 
         public void LoadAd(AdRequest request)
         {
             loaded = true;
-            Debug.Log("AdMob rewarded " + adUnitId + " loaded");
+            Debug.Log("AdMob " + kind + " " + adUnitId + " loaded");
         }
 
         public bool IsLoaded()
@@ -148,7 +132,7 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            Debug.Log("AdMob rewarded " + adUnitId + (IsLoaded() ? " shown" : " not ready, not shown"));
+            Debug.Log("AdMob " + kind + " " + adUnitId + (IsLoaded() ? " shown" : " not ready, not shown"));
             loaded = false;
         }
     }
