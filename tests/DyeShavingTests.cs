@@ -58,6 +58,8 @@ public class DyeShavingTests
         Assert.Contains("sprite=CurlyHair/5", Play.Show("CurlyHair"));
         Play.Do(Drag("Trimmer2", "Mask", 1, 20), "frames 5");
         Assert.Contains("alpha=0", Play.Show("Smile"));
+        Assert.Contains("rot=0 ", Play.Show("Trimmer2"));
+        Assert.Contains("AudioSource(stopped)", Play.Show("TrimerSound"));
         Play.Do(Drag("Trimmer2", "Mask", 21, 21), "frames 130");
         Assert.Contains("alpha=1", Play.Show("Smile"));
         Assert.InRange(PlayerPrefs.GetInt("TotalCoins"), 20, 29);
