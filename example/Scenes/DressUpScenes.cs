@@ -22,10 +22,10 @@ public static class DressUpScenes
         dress.taskArray = Kit.Sounds("TaskSound");
         Kit.Sound("ChooseShirt");
         Kit.Sound("ChooseGlasses");
-        dress.StraightHair = Hair("StraightHair");
-        dress.CurlyHair = Hair("CurlyHair");
-        dress.GrowHair = Hair("GrowHair");
-        dress.TrimHair = Hair("TrimHair");
+        dress.StraightHair = Kit.Sprite("StraightHair").Hidden();
+        dress.CurlyHair = Kit.Sprite("CurlyHair").Hidden();
+        dress.GrowHair = Kit.Sprite("GrowHair").Hidden();
+        dress.TrimHair = Kit.Sprite("TrimHair").Hidden();
         dress.Shirts = Kit.Sprite("Shirts", alpha: 0);
         dress.Glasses = Kit.Sprite("Glasses", alpha: 0);
         dress.Hats = Kit.Sprite("Hats", alpha: 0);
@@ -58,14 +58,6 @@ public static class DressUpScenes
         dress.CoinsText3 = Kit.Label("CoinsText3", Kit.Panel("UnlockGlassPanel"));
         dress.CoinsAre = Kit.Label("CoinsAre");
         Shared(5f, 0.5f);
-    }
-
-    /// <summary>A hair sprite, hidden until Start shows the style chosen earlier.</summary>
-    static GameObject Hair(string name)
-    {
-        var hair = Kit.Sprite(name);
-        hair.SetActive(false);
-        return hair;
     }
 
     /// <summary>

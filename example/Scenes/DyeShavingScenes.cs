@@ -14,23 +14,6 @@ public static class DyeShavingScenes
         Engine.Scenes["ShavingSceneMen4"] = Shaving;
     }
 
-    /// <summary>A hair sprite that Start switches on for the chosen style.</summary>
-    static GameObject Hair(string name, float x, float y)
-    {
-        var hair = Kit.Sprite(name, x, y);
-        hair.SetActive(false);
-        return hair;
-    }
-
-    /// <summary>A switched-off mask holding count "Mask" patches Mask1..MaskN.</summary>
-    static GameObject Mask(string name, float x, float y, int count)
-    {
-        var mask = Kit.Obj(name, x, y);
-        Kit.Patches("Mask", count, 0, 0, "Mask", mask, mask: true);
-        mask.SetActive(false);
-        return mask;
-    }
-
     /// <summary>The objects both scenes look up by name.</summary>
     static void Common()
     {
@@ -60,14 +43,14 @@ public static class DyeShavingScenes
         Kit.Particle("Particle1");
 
         // The four style groups, 20 apart: hair and mask with the patches the brush must colour.
-        dye.StraightHair = Hair("StraightHair", 10, 0);
-        dye.StrightMask = Mask("StrightMask", 10, 0, 46);
-        dye.CurlyHair = Hair("CurlyHair", 30, 0);
-        dye.CurlMask = Mask("CurlMask", 30, 0, 46);
-        dye.GrowHair = Hair("GrowHair", 50, 0);
-        dye.GrowMask = Mask("GrowMask", 50, 0, 42);
-        dye.TrimHair = Hair("TrimHair", 70, 0);
-        dye.TrimMask = Mask("TrimMask", 70, 0, 42);
+        dye.StraightHair = Kit.Sprite("StraightHair", 10, 0).Hidden();
+        dye.StrightMask = Kit.Masks("StrightMask", "Mask", 46, 10, 0, "Mask", false);
+        dye.CurlyHair = Kit.Sprite("CurlyHair", 30, 0).Hidden();
+        dye.CurlMask = Kit.Masks("CurlMask", "Mask", 46, 30, 0, "Mask", false);
+        dye.GrowHair = Kit.Sprite("GrowHair", 50, 0).Hidden();
+        dye.GrowMask = Kit.Masks("GrowMask", "Mask", 42, 50, 0, "Mask", false);
+        dye.TrimHair = Kit.Sprite("TrimHair", 70, 0).Hidden();
+        dye.TrimMask = Kit.Masks("TrimMask", "Mask", 42, 70, 0, "Mask", false);
 
         Kit.Tool<DyeShowerCollider>("Shower2", .69f, -2.53f, "DyeShowerCollider");
         Kit.Particle("watr");
@@ -93,15 +76,14 @@ public static class DyeShavingScenes
         shaving.SoundsArray = Kit.Sounds("MagicSound");
         shaving.taskArray = Kit.Sounds("TaskSound");
         shaving.CoinsAre = Kit.Label("CoinsText");
-        shaving.StraightHair = Hair("StraightHair", -3, -5);
-        shaving.CurlyHair = Hair("CurlyHair", -1, -5);
-        shaving.GrowHair = Hair("GrowHair", 1, -5);
-        shaving.TrimHair = Hair("TrimHair", 3, -5);
+        shaving.StraightHair = Kit.Sprite("StraightHair", -3, -5).Hidden();
+        shaving.CurlyHair = Kit.Sprite("CurlyHair", -1, -5).Hidden();
+        shaving.GrowHair = Kit.Sprite("GrowHair", 1, -5).Hidden();
+        shaving.TrimHair = Kit.Sprite("TrimHair", 3, -5).Hidden();
         Kit.Sprite("Smile", 0, -1, 0);
         Kit.Tool<ShavingCollider>("Trimmer2", 2.5f, -3, "TrimCollider").Add<ScaleBtnEffect>();
         Kit.Sound("TrimerSound");
         Kit.Particle("HairParticle2");
-        shaving.TrimMask = Kit.Obj("TrimMask", -7, 4);
-        Kit.Patches("Mask", 21, 0, 0, "Mask", shaving.TrimMask, mask: true);
+        shaving.TrimMask = Kit.Masks("TrimMask", "Mask", 21, -7, 4, "Mask", true);
     }
 }

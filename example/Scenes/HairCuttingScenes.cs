@@ -28,7 +28,7 @@ public static class HairCuttingScenes
         Scissor(-2.41f, -2.71f);
         cutting.WashedHair = Kit.Sprite("WashedHair");
         cutting.CuttedHair = Kit.Sprite("CuttedHair");
-        cutting.CutMask = Patches("CutMask", "Cut", 30, -6.75f, 9.5f, "Mask", true);
+        cutting.CutMask = Kit.Masks("CutMask", "Cut", 30, -6.75f, 9.5f, "Mask", true);
 
         var tray = Kit.Obj("Objects");
         cutting.Objects = new[]
@@ -39,14 +39,14 @@ public static class HairCuttingScenes
             Kit.Tool<TrimCollider>("Trimmer", 10.63f, -2.52f, "TrimCollider", tray),
             Kit.Sprite("Tool5", 12.5f, -2.4f, parent: tray),
         };
-        cutting.StraightHair = Hidden(Kit.Sprite("StraightHair"));
-        cutting.StrightMask = Patches("StrightMask", "Straight", 46, -16, 18, "Mask", false);
-        cutting.CurlHair = Hidden(Kit.Sprite("CurlHair"));
-        cutting.CurlMask = Patches("CurlMask", "Curl", 46, 2, 18, "Mask", false);
-        cutting.GrowHair = Hidden(Kit.Sprite("GrowHair"));
-        cutting.GrowMask = Patches("GrowMask", "Grow", 44, -16, -6, "Grow", false);
-        cutting.TrimHair = Hidden(Kit.Sprite("TrimHair"));
-        cutting.TrimMask = Patches("TrimMask", "Trim", 44, 2, -6, "Mask", false);
+        cutting.StraightHair = Kit.Sprite("StraightHair").Hidden();
+        cutting.StrightMask = Kit.Masks("StrightMask", "Straight", 46, -16, 18, "Mask", false);
+        cutting.CurlHair = Kit.Sprite("CurlHair").Hidden();
+        cutting.CurlMask = Kit.Masks("CurlMask", "Curl", 46, 2, 18, "Mask", false);
+        cutting.GrowHair = Kit.Sprite("GrowHair").Hidden();
+        cutting.GrowMask = Kit.Masks("GrowMask", "Grow", 44, -16, -6, "Grow", false);
+        cutting.TrimHair = Kit.Sprite("TrimHair").Hidden();
+        cutting.TrimMask = Kit.Masks("TrimMask", "Trim", 44, 2, -6, "Mask", false);
 
         Kit.Sprite("Arrow", 0, 3, 0);
         Kit.Button("Next", 6, 0.5f);
@@ -71,7 +71,7 @@ public static class HairCuttingScenes
         Scissor(-2.5f, -2.57f);
         cutting.WashedHair = Kit.Sprite("WashedHair");
         cutting.CuttedHair = Kit.Sprite("CuttedHair");
-        cutting.CutMask = Patches("CutMask", "Cut", 50, -6.75f, 9.5f, "Mask", true);
+        cutting.CutMask = Kit.Masks("CutMask", "Cut", 50, -6.75f, 9.5f, "Mask", true);
 
         Kit.Sprite("chair2", 0, -1);
         Kit.Patch("LeftSideBlow", -1.5f, 1, "LeftBlow", colliderOn: false);
@@ -101,20 +101,5 @@ public static class HairCuttingScenes
         Kit.Sound("ScissorSound");
         Kit.Sound("DragSound");
         Kit.Sound("FinalSound");
-    }
-
-    /// <summary>A mask object holding count tagged patches (with SpriteMasks) from (x, y), active or hidden.</summary>
-    static GameObject Patches(string name, string prefix, int count, float x, float y, string tag, bool active)
-    {
-        var mask = Kit.Obj(name);
-        Kit.Patches(prefix, count, x, y, tag, mask, mask: true);
-        mask.SetActive(active);
-        return mask;
-    }
-
-    static GameObject Hidden(GameObject go)
-    {
-        go.SetActive(false);
-        return go;
     }
 }

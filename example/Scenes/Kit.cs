@@ -87,6 +87,22 @@ public static class Kit
         return go;
     }
 
+    /// <summary>The object switched off, until a script shows it.</summary>
+    public static GameObject Hidden(this GameObject go)
+    {
+        go.SetActive(false);
+        return go;
+    }
+
+    /// <summary>A mask object holding count tagged patches (with SpriteMasks) from (x, y), active or hidden.</summary>
+    public static GameObject Masks(string name, string prefix, int count, float x, float y, string tag, bool active)
+    {
+        var mask = Obj(name);
+        Patches(prefix, count, x, y, tag, mask, mask: true);
+        mask.SetActive(active);
+        return mask;
+    }
+
     /// <summary>count patches named prefix1..prefixN in rows of ten, 1.5 apart, from (x, y).</summary>
     public static GameObject[] Patches(string prefix, int count, float x, float y, string tag, GameObject parent = null,
         float alpha = 1, bool colliderOn = true, bool mask = false)
