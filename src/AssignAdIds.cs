@@ -152,8 +152,7 @@ public class AssignAdIds : MonoBehaviour
             else if (keys[value].purchaseType == PurchaseType.Add_Coins)
             {
 
-                // Coins are not added here; this branch only logs.
-                Debug.LogError("In-App for coins will add here, Add your coins. After Add coins remove this text.");
+                PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + keys[value].NumberOfCoins); print("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
 
             }
 

@@ -215,9 +215,11 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The first script, DontDestroyOnLoad objects included, with a method of that name (as a button's message finds it).</summary>
+        /// <summary>The first script, DontDestroyOnLoad objects included, with a method of that name that takes
+        /// nothing or one int (as a button's message finds it).</summary>
         public static (MonoBehaviour, MethodInfo) FindReceiver(string name) =>
-            LiveScripts().Select(mb => (mb, Method(mb.GetType(), name))).FirstOrDefault(x => x.Item2 != null);
+            LiveScripts().Select(mb => (mb, Method(mb.GetType(), name)))
+                .FirstOrDefault(x => x.Item2 != null && x.Item2.GetParameters().All(p => p.ParameterType == typeof(int)));
     }
 
     public static class Time

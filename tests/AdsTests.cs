@@ -66,13 +66,14 @@ public class AdsTests
         log = Play.Do("click BuyInApp 9");
         Assert.Contains("Error: Exception in function not set: Index was outside the bounds of the array.", log);
         Assert.Contains("OpenURL: mailto:", log);
+        Assert.Contains("No script in the scene has ProcessPurchase", Play.Do("click ProcessPurchase"));
     }
 
     [Theory]
     [InlineData(0, "remove Ads", "RemoveAds", 1, false)]
     [InlineData(1, "UnlockALL Ads", "UnlockAll", 1, true)]
     [InlineData(2, "scene1 paid", "Scene1", 100, true)]
-    [InlineData(3, "Error: In-App for coins will add here", "RemoveAds", 0, false)]
+    [InlineData(3, "PlayerPref coins wala = 620", "TotalCoins", 620, false)]
     public void PaidPurchaseActsByItsType(int index, string line, string key, int saved, bool reloads)
     {
         bool removesAds = index < 2;
@@ -80,6 +81,7 @@ public class AdsTests
         {
             UnityPurchasing.TestPurchasesPay = true;
             Play.Start();
+            PlayerPrefs.SetInt("TotalCoins", 120);
             Play.Do("frames 1", "scene MainMenu");
             string log = Play.Do("click BuyInApp " + index, "frames 1");
             Assert.Contains(line, log);
