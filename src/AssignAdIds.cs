@@ -69,7 +69,12 @@ public class AssignAdIds : MonoBehaviour
             // same numbering.
             showBanner = (ShowBannerEnum)PlayerPrefs.GetInt("show_banner", (int)showBanner);
             bannerType = (BannerType)PlayerPrefs.GetInt("banner_type", (int)bannerType);
-            _lovinid = PlayerPrefs.GetString("LovinID", LovinID);
+            _lovinid = LovinID = PlayerPrefs.GetString("LovinID", LovinID);
+            pause_ads_sequence = PlayerPrefs.GetInt("pause_ads_sequence", pause_ads_sequence);
+            menu_ads_sequence = PlayerPrefs.GetInt("menu_ads_sequence", menu_ads_sequence);
+            gameEnd_ads_sequence = PlayerPrefs.GetInt("gameEnd_ads_sequence", gameEnd_ads_sequence);
+            selection_ads_sequence = PlayerPrefs.GetInt("selection_ads_sequence", selection_ads_sequence);
+            rewarded_ads_sequence = PlayerPrefs.GetInt("rewarded_ads_sequence", rewarded_ads_sequence);
 
             // Any nonzero stored value turns cross promotion on.
             if (PlayerPrefs.GetInt("Show_CB", 0) == 0)
@@ -78,7 +83,8 @@ public class AssignAdIds : MonoBehaviour
                 CB_Promotion = true;
 
             //Sets the game id from Unity Ads in the inspector
-            Advertisement.Initialize(PlayerPrefs.GetString("unityId", unityId));
+            unityId = PlayerPrefs.GetString("unityId", unityId);
+            Advertisement.Initialize(unityId);
             rates_us = ratesusAndroid;
 
             keys = InAppIds;

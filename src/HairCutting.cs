@@ -132,11 +132,12 @@ public class HairCutting : MonoBehaviour
             GameObject.Find("Objects").transform.DOLocalMove(new Vector3(-15.73f, 0f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
             {
             });
-            // The Next tween and its award callback are started once per iteration, five times in
-            // all.
+            // The Next tween and its award callback are started on the first pass only, so the
+            // award is given once.
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
+                if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     // The maximum is excluded, so straightening awards 20 to 29 coins.
@@ -169,6 +170,7 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
+                if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     // Random.Range(4, 6) gives 4 or 5 coins.
@@ -197,6 +199,7 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
+                if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     numbers = Random.Range(4, 6);
@@ -225,6 +228,7 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
+                if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     numbers = Random.Range(4, 6);

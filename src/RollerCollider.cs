@@ -46,7 +46,7 @@ public class RollerCollider : MonoBehaviour {
                 else
                 {
                     other.GetComponent<BoxCollider2D>().enabled = false;
-                    if (!GameObject.Find("Smoke1").GetComponent<AudioSource>().isPlaying)
+                    if (GameObject.Find("Smoke1").GetComponent<AudioSource>().isPlaying)
                     {
                         GameObject.Find("Smoke1").GetComponent<AudioSource>().Stop();
                     }

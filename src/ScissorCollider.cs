@@ -35,7 +35,7 @@ public class ScissorCollider : MonoBehaviour {
                     // Non-mask colliders are also switched off on first contact, so they never
                     // trigger twice.
                     other.GetComponent<BoxCollider2D>().enabled = false;
-                    if (!GameObject.Find("HairParticle").GetComponent<ParticleSystem>().isPlaying)
+                    if (GameObject.Find("HairParticle").GetComponent<ParticleSystem>().isPlaying)
                     {
                         GameObject.Find("HairParticle").GetComponent<ParticleSystem>().Stop();
                     }

@@ -18,7 +18,7 @@ public class ShampoCollider : MonoBehaviour {
             print("Shampo collide");
             if (other.tag == "Shampo")
             {
-                if (other.GetComponent<SpriteRenderer>().color.a <= 1)
+                if (other.GetComponent<SpriteRenderer>().color.a < 1)
                 {
                     if (!GameObject.Find("ShampoSound").GetComponent<AudioSource>().isPlaying)
                     {

@@ -33,7 +33,7 @@ public class ShavingCollider : MonoBehaviour {
                 else
                 {
                     other.GetComponent<BoxCollider2D>().enabled = false;
-                    if (!GameObject.Find("HairParticle2").GetComponent<ParticleSystem>().isPlaying)
+                    if (GameObject.Find("HairParticle2").GetComponent<ParticleSystem>().isPlaying)
                     {
                         GameObject.Find("HairParticle2").GetComponent<ParticleSystem>().Stop();
                     }

@@ -23,7 +23,7 @@ public class HairCuttingTests
         Cut("HairCuttingMen2", 30);
         Play.Do("drag straightner " + Patches("Straight", 1, 46), "frames 130");
         Assert.True(GameManager.Instance.Straight);
-        Assert.InRange(Coins, 100, 145);
+        Assert.InRange(Coins, 20, 29);
         Assert.Contains("Scene loaded: DyeSceneMen2", Play.Do("click NextCall", "frames 1"));
         Assert.Contains("Scene loaded: SelectionScene", Play.Do("scene HairCutting", "click Home", "frames 1"));
     }
@@ -41,7 +41,7 @@ public class HairCuttingTests
         Assert.False((bool)typeof(GameManager).GetField(flag).GetValue(GameManager.Instance));
         Play.Do("drag " + tool + " " + prefix + threshold, "frames 130");
         Assert.True((bool)typeof(GameManager).GetField(flag).GetValue(GameManager.Instance));
-        Assert.InRange(Coins, 20, tool == "straightner" ? 145 : 25);
+        Assert.InRange(Coins, tool == "straightner" ? 20 : 4, tool == "straightner" ? 29 : 5);
     }
 
     [Fact]
