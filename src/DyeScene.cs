@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Scene flow is colour pick, then brush, then shower, then dryer, then coins. Each step unlocks
-/// the next, and the check flags make each completion run only once.
+/// the next, and the Done flags make each completion run only once.
 /// </summary>
 public class DyeScene : MonoBehaviour {
     public GameObject StraightHair;
@@ -27,7 +27,7 @@ public class DyeScene : MonoBehaviour {
     public GameObject Brush;
     public GameObject BlowerAnim;
     int color, numbers;
-    bool check, check2, check3, check4;
+    bool dyeDone, rinseDone, dryDone;
     public Text CoinsAre;
 
     void Start() {
@@ -198,8 +198,8 @@ public class DyeScene : MonoBehaviour {
         // "{0:00}" pads to at least two digits, so 5 is shown as "05".
         CoinsAre.text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
         // Straight and Curly count as finished at 46 coloured units, Grow and Trim at 42. Setting
-        // check makes the completion run only once.
-        if (GameManager.Instance.Straight && GameManager.Instance.ColorCounter >= 46 && check == false) {
+        // dyeDone makes the completion run only once.
+        if (GameManager.Instance.Straight && GameManager.Instance.ColorCounter >= 46 && dyeDone == false) {
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Brush").transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("Brush").GetComponent<SpriteRenderer>().sortingOrder = 6;
@@ -216,9 +216,9 @@ public class DyeScene : MonoBehaviour {
             Destroy(GameObject.Find("BrushCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Dye  Done");
             BrushBack();
-            check = true;
+            dyeDone = true;
         }
-        if (GameManager.Instance.Curly && GameManager.Instance.ColorCounter >= 46 && check == false) {
+        if (GameManager.Instance.Curly && GameManager.Instance.ColorCounter >= 46 && dyeDone == false) {
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Brush").transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("Brush").GetComponent<SpriteRenderer>().sortingOrder = 6;
@@ -233,9 +233,9 @@ public class DyeScene : MonoBehaviour {
             Destroy(GameObject.Find("BrushCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Dye  Done");
             BrushBack();
-            check = true;
+            dyeDone = true;
         }
-        if (GameManager.Instance.Grow && GameManager.Instance.ColorCounter >= 42 && check == false) {
+        if (GameManager.Instance.Grow && GameManager.Instance.ColorCounter >= 42 && dyeDone == false) {
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Brush").transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("Brush").GetComponent<SpriteRenderer>().sortingOrder = 6;
@@ -250,9 +250,9 @@ public class DyeScene : MonoBehaviour {
             Destroy(GameObject.Find("BrushCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Dye  Done");
             BrushBack();
-            check = true;
+            dyeDone = true;
         }
-        if (GameManager.Instance.Trim && GameManager.Instance.ColorCounter >= 42 && check == false) {
+        if (GameManager.Instance.Trim && GameManager.Instance.ColorCounter >= 42 && dyeDone == false) {
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Brush").transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("Brush").GetComponent<SpriteRenderer>().sortingOrder = 6;
@@ -267,10 +267,10 @@ public class DyeScene : MonoBehaviour {
             Destroy(GameObject.Find("BrushCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Dye  Done");
             BrushBack();
-            check = true;
+            dyeDone = true;
         }
 
-        // Rinsing is done only when all six drops are fully opaque. check2 keeps this block from
+        // Rinsing is done only when all six drops are fully opaque. rinseDone keeps this block from
         // running again on later frames.
         if (GameObject.Find("Drop1").GetComponent<SpriteRenderer>().color.a >= 1) {
             if (GameObject.Find("Drop2").GetComponent<SpriteRenderer>().color.a >= 1) {
@@ -278,7 +278,7 @@ public class DyeScene : MonoBehaviour {
                     if (GameObject.Find("Drop4").GetComponent<SpriteRenderer>().color.a >= 1) {
                         if (GameObject.Find("Drop5").GetComponent<SpriteRenderer>().color.a >= 1) {
                             if (GameObject.Find("Drop6").GetComponent<SpriteRenderer>().color.a >= 1) {
-                                if (check2 == false) {
+                                if (rinseDone == false) {
                                     GameObject.Find("Particle2").GetComponent<ParticleSystem>().Play();
                                     SoundsMegic();
                                     SoundsPlay();
@@ -297,7 +297,7 @@ public class DyeScene : MonoBehaviour {
                                     if (GameObject.Find("ShowerSound").GetComponent<AudioSource>().isPlaying) {
                                         GameObject.Find("ShowerSound").GetComponent<AudioSource>().Stop();
                                     }
-                                    check2 = true;
+                                    rinseDone = true;
                                 }
                             }
 
@@ -307,9 +307,9 @@ public class DyeScene : MonoBehaviour {
             }
         }
 
-        // The dryer collider scripts lower chair2's alpha. Reaching zero ends drying, and check3
+        // The dryer collider scripts lower chair2's alpha. Reaching zero ends drying, and dryDone
         // makes that happen only once.
-        if (GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0 && check3 == false) {
+        if (GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0 && dryDone == false) {
             GameObject.Find("Particle5").GetComponent<ParticleSystem>().Play();
             SoundsMegic();
             GameObject.Find("FinalSound").GetComponent<AudioSource>().Stop();
@@ -327,7 +327,7 @@ public class DyeScene : MonoBehaviour {
             Destroy(GameObject.Find("Dryer").gameObject.GetComponent<ScaleBtnEffect>());
             iTween.Stop(GameObject.Find("Dryer"));
             BlowerBack();
-            check3 = true;
+            dryDone = true;
         }
 
     }

@@ -24,11 +24,11 @@ public class HairCutting : MonoBehaviour
 
     public GameObject[] Objects;
 
-    bool check = false;
-    bool check2 = false;
-    bool check3 = false;
-    bool check4 = false;
-    bool check5 = false;
+    bool straightDone = false;
+    bool cuttingDone = false;
+    bool curlDone = false;
+    bool growDone = false;
+    bool trimDone = false;
 
     public AudioSource[] SoundsArray;
     public AudioSource[] taskArray;
@@ -271,9 +271,9 @@ public class HairCutting : MonoBehaviour
     {
         // The "00" format pads to at least two digits: 7 shows as "07" and 123 as "123".
         CoinsAre.text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
-        // The check flags make each completion block run once. Without them it would repeat every
+        // The Done flags make each completion block run once. Without them it would repeat every
         // frame while the counter stays at or above its threshold.
-        if (GameManager.Instance.CuttingCounter >= 30 && !check2)
+        if (GameManager.Instance.CuttingCounter >= 30 && !cuttingDone)
         {
                GameObject.Find("ScissorSound").GetComponent<AudioSource>().Stop();
             GameObject.Find("Particle3").GetComponent<ParticleSystem>().Play();
@@ -288,9 +288,9 @@ public class HairCutting : MonoBehaviour
             CutMask.SetActive(false);
             ScissorBack();
             Debug.Log("Cutting Done");
-            check2 = true;
+            cuttingDone = true;
         }
-        if (GameManager.Instance.StraightCounter >= 46 && !check)
+        if (GameManager.Instance.StraightCounter >= 46 && !straightDone)
         {
                 // Hides the hint arrow by setting its alpha to zero and keeps the object in the
                 // scene.
@@ -309,10 +309,10 @@ public class HairCutting : MonoBehaviour
             Destroy(GameObject.Find("StraightCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Straight Done");
             StraightnerBack();
-            check = true;
+            straightDone = true;
             
         }
-        if (GameManager.Instance.CurlyCounter >= 46 && !check3)
+        if (GameManager.Instance.CurlyCounter >= 46 && !curlDone)
         {
                 GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Particle2").GetComponent<ParticleSystem>().Play();
@@ -328,10 +328,10 @@ public class HairCutting : MonoBehaviour
             Destroy(GameObject.Find("RollerCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Curl Done");
             CurlerBack();
-            check3 = true;
+            curlDone = true;
             
         }
-        if (GameManager.Instance.GrowCounter >= 44 && !check4)
+        if (GameManager.Instance.GrowCounter >= 44 && !growDone)
         {
                 GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Particle1").GetComponent<ParticleSystem>().Play();
@@ -352,9 +352,9 @@ public class HairCutting : MonoBehaviour
             Destroy(GameObject.Find("GrowCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Grow Done");
             GrowBack();
-            check4 = true;
+            growDone = true;
         }
-        if (GameManager.Instance.TrimCounter >= 44 && !check5)
+        if (GameManager.Instance.TrimCounter >= 44 && !trimDone)
         {
                 GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject.Find("Particle4").GetComponent<ParticleSystem>().Play();
@@ -371,7 +371,7 @@ public class HairCutting : MonoBehaviour
             Destroy(GameObject.Find("TrimCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Trim Done");
             TrimBack();
-            check5 = true;
+            trimDone = true;
         }
 
     }

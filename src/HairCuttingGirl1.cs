@@ -27,11 +27,8 @@ public class HairCuttingGirl1 : MonoBehaviour
 
     public AudioSource[] taskArray;
     public AudioSource[] SoundsArray;
-    private bool check;
-    private bool check2;
-    private bool check3;
-    private bool check4;
-    private bool check5;
+    private bool cuttingDone;
+    private bool dryingDone;
 
     int numbers;
     public Text CoinsAre;
@@ -138,9 +135,9 @@ public class HairCuttingGirl1 : MonoBehaviour
     {
         // Pads to two digits, so 7 shows as "07" while 123 stays "123".
         CoinsAre.text = String.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
-        // check2 makes this block run once. Without it, ScissorBack would be called every frame
-        // while the counter stays at 50 or more.
-        if (GameManager.Instance.CuttingCounter >= 50 && !check2)
+        // cuttingDone makes this block run once. Without it, ScissorBack would be called every
+        // frame while the counter stays at 50 or more.
+        if (GameManager.Instance.CuttingCounter >= 50 && !cuttingDone)
         {
             GameObject.Find("Particle1").GetComponent<ParticleSystem>().Play();
             GameObject.Find("FinalSound").GetComponent<AudioSource>().Play();
@@ -152,11 +149,11 @@ public class HairCuttingGirl1 : MonoBehaviour
             Destroy(GameObject.Find("scissor1").GetComponent<BrushDrag>());
             ScissorBack();
             Debug.Log("Cutting Done");
-            check2 = true;
+            cuttingDone = true;
         }
-        // chair2 reaching zero alpha is the signal that drying is finished; check3 keeps this
+        // chair2 reaching zero alpha is the signal that drying is finished; dryingDone keeps this
         // block to a single run.
-        if (GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0f && !check3)
+        if (GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0f && !dryingDone)
         {
             GameObject.Find("BlowerAnim").GetComponent<Animator>().enabled = false;
             Destroy(GameObject.Find("Dryer").gameObject.GetComponent<BrushDrag>());
@@ -175,7 +172,7 @@ public class HairCuttingGirl1 : MonoBehaviour
             // stopped here before the dryer is moved back.
             iTween.Stop(GameObject.Find("Dryer"));
             BlowerBack();
-            check3 = true;
+            dryingDone = true;
             
 
         }

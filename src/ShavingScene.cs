@@ -16,7 +16,7 @@ public class ShavingScene : MonoBehaviour
     public AudioSource[] SoundsArray;     //For Instances
     public AudioSource[] taskArray;       //For Tasks
 
-    private bool check;
+    private bool trimDone;
     private int numbers;
 
     public Text CoinsAre;
@@ -134,9 +134,9 @@ public class ShavingScene : MonoBehaviour
         // Runs every frame and overwrites the award text set in TrimBack with the saved total,
         // padded to two digits.
         CoinsAre.text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
-        // The check flag makes the finish block run once, even though TrimCounter stays at or
+        // trimDone makes the finish block run once, even though TrimCounter stays at or
         // above 21.
-        if (GameManager.Instance.TrimCounter >= 21 && !check)
+        if (GameManager.Instance.TrimCounter >= 21 && !trimDone)
         {
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             this.transform.localRotation = Quaternion.Euler(0, 0, 0);
@@ -159,7 +159,7 @@ public class ShavingScene : MonoBehaviour
             Destroy(GameObject.Find("TrimCollider").GetComponent<BoxCollider2D>());
             Debug.Log("Trim Done");
             TrimBack();
-            check = true;
+            trimDone = true;
         }
     }
 }

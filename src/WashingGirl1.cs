@@ -10,10 +10,10 @@ using UnityEngine.UI;
 /// </summary>
 public class WashingGirl1 : MonoBehaviour
 {
-    bool check;
-    bool check2;
-    bool check3;
-    bool check4;
+    bool shampooDone;
+    bool showerDone;
+    bool towelDone;
+    bool combDone;
     public AudioSource[] taskArray;
     public AudioSource[] SoundsArray;
     int numbers;
@@ -205,7 +205,7 @@ public class WashingGirl1 : MonoBehaviour
                                                             // without it every frame with all bubbles opaque
                                                             // would replay sounds, particles and the move-back
                                                             // tween.
-                                                            if (!check)
+                                                            if (!shampooDone)
                                                             {
                                                                 Object[0].transform.localRotation = Quaternion.Euler(0, 0, 0);
                                                                GameObject.Find("Particle2").GetComponent<ParticleSystem>().Play();
@@ -226,7 +226,7 @@ public class WashingGirl1 : MonoBehaviour
                                                                 // disabling its object, because the arrow is found
                                                                 // again by name later.
                                                                 GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-                                                                check = true;
+                                                                shampooDone = true;
                                                             }
 
                                                         }
@@ -260,7 +260,7 @@ public class WashingGirl1 : MonoBehaviour
                                         // One-time latch for the shower finish, so ShowerBack and
                                         // its sounds start only once even though the drops stay
                                         // opaque.
-                                        if (!check2)
+                                        if (!showerDone)
                                         {
                                           Destroy(Object[1].gameObject.GetComponent<BrushDrag>());
                                           Destroy(Object[1].gameObject.GetComponent<BoxCollider>());
@@ -275,7 +275,7 @@ public class WashingGirl1 : MonoBehaviour
                                           {
                                               GameObject.Find("ShowerSound").GetComponent<AudioSource>().Stop();
                                           }
-                                          check2 = true;
+                                          showerDone = true;
                                         }
                                     }
                                 }
@@ -303,7 +303,7 @@ public class WashingGirl1 : MonoBehaviour
                                         {
                                         // One-time latch so TowelBack, and through it CombTime,
                                         // starts only once.
-                                        if (!check3)
+                                        if (!towelDone)
                                         {
                                           GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                                            GameObject.Find("Particle1").GetComponent<ParticleSystem>().Play();
@@ -317,7 +317,7 @@ public class WashingGirl1 : MonoBehaviour
                                             {
                                                 GameObject.Find("TowelSound").GetComponent<AudioSource>().Stop();
                                             }
-                                            check3 = true;
+                                            towelDone = true;
                                         }
                                 }
                                     }
@@ -337,7 +337,7 @@ public class WashingGirl1 : MonoBehaviour
                     {
                         // One-time latch, because CombBack adds coins to the saved total; firing
                         // twice would pay twice.
-                        if (!check4)
+                        if (!combDone)
                         {
                             Destroy(Object[3].gameObject.GetComponent<BrushDrag>());
                             Destroy(Object[3].gameObject.GetComponent<BoxCollider>());
@@ -356,7 +356,7 @@ public class WashingGirl1 : MonoBehaviour
                             {
                                 GameObject.Find("CombSound").GetComponent<AudioSource>().Stop();
                             }
-                            check4 = true;
+                            combDone = true;
                         }
                     }
                 }

@@ -15,10 +15,10 @@ public class WashingScene : MonoBehaviour {
     /// Each flag is set once its step has ended. The alpha conditions in Update stay true on later
     /// frames, so without these flags the step's ending would run every frame.
     /// </summary>
-    bool check;
-    bool check2;
-    bool check3;
-    bool check4;
+    bool shampooDone;
+    bool showerDone;
+    bool towelDone;
+    bool combDone;
 
     public AudioSource[] SoundsArray;
 
@@ -264,7 +264,7 @@ public class WashingScene : MonoBehaviour {
                                 if (GameObject.Find("Buble7").GetComponent<SpriteRenderer>().color.a >= 1)
                                 {
 
-                                    if (GameObject.Find("Buble8").GetComponent<SpriteRenderer>().color.a >= 1 && !check)
+                                    if (GameObject.Find("Buble8").GetComponent<SpriteRenderer>().color.a >= 1 && !shampooDone)
                                     {
 
                                         Destroy(Object[0].gameObject.GetComponent<BrushDrag>());
@@ -279,7 +279,7 @@ public class WashingScene : MonoBehaviour {
                                             GameObject.Find("ShampoSound").GetComponent<AudioSource>().Stop();
                                         }
                                         GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-                                        check = true;
+                                        shampooDone = true;
                                     }
                                 }
                             }
@@ -309,7 +309,7 @@ public class WashingScene : MonoBehaviour {
                         if (GameObject.Find("Drop5").GetComponent<SpriteRenderer>().color.a >= 1)
                         {
 
-                            if (GameObject.Find("Drop6").GetComponent<SpriteRenderer>().color.a >= 1 && !check2)
+                            if (GameObject.Find("Drop6").GetComponent<SpriteRenderer>().color.a >= 1 && !showerDone)
                             {
 
                                 Destroy(Object[1].gameObject.GetComponent<BrushDrag>());
@@ -322,7 +322,7 @@ public class WashingScene : MonoBehaviour {
                                 {
                                     GameObject.Find("ShowerSound").GetComponent<AudioSource>().Stop();
                                 }
-                                check2 = true;
+                                showerDone = true;
                             }
                         }
                     }
@@ -352,7 +352,7 @@ public class WashingScene : MonoBehaviour {
                             if (GameObject.Find("Drop6").GetComponent<SpriteRenderer>().color.a <= 0)
                             {
 
-                                if (GameObject.Find("Drop7").GetComponent<SpriteRenderer>().color.a >= 1 && !check3)
+                                if (GameObject.Find("Drop7").GetComponent<SpriteRenderer>().color.a >= 1 && !towelDone)
                                 {
                                     GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                                     Destroy(Object[2].gameObject.GetComponent<BrushDrag>());
@@ -363,7 +363,7 @@ public class WashingScene : MonoBehaviour {
                                     {
                                         GameObject.Find("TowelSound").GetComponent<AudioSource>().Stop();
                                     }
-                                    check3 = true;
+                                    towelDone = true;
                                 }
 
                             }
@@ -384,7 +384,7 @@ public class WashingScene : MonoBehaviour {
             if (GameObject.Find("Hair2").GetComponent<SpriteRenderer>().color.a <= 0)
             {
 
-                if (GameObject.Find("Hair22").GetComponent<SpriteRenderer>().color.a <= 0 && !check4)
+                if (GameObject.Find("Hair22").GetComponent<SpriteRenderer>().color.a <= 0 && !combDone)
                 {
 
 
@@ -399,7 +399,7 @@ public class WashingScene : MonoBehaviour {
                     {
                         GameObject.Find("CombSound").GetComponent<AudioSource>().Stop();
                     }
-                    check4 = true;
+                    combDone = true;
                 }
 
             }
