@@ -22,7 +22,7 @@ public class DressUpGirl : MonoBehaviour {
     public Text CoinsText2;
 
     public Text CoinsText3;
-    int count1, count2, count3, pesy = 0, numbers;
+    int count1, count2, count3, pesy = 0;
 
 
     public Button[] ShirtsLock;
@@ -74,8 +74,7 @@ public class DressUpGirl : MonoBehaviour {
             // pesy is only 0 for the first necklace pick on this screen instance, so coins are
             // paid once per scene load. Random.Range with ints excludes the upper bound, so the
             // reward is 20 to 29.
-            if (pesy == 0) { numbers = UnityEngine.Random.Range(20, 30);
-            GameManager.Instance.CoinCounter = numbers;
+            if (pesy == 0) { GameManager.Instance.CoinCounter = UnityEngine.Random.Range(20, 30);
 						GameObject.Find ("CoinsParticle").GetComponent<ParticleSystem> ().Play ();
             // The reward is added to the saved "TotalCoins" total. CoinsAre shows the reward here,
             // but Update rewrites it with the saved total on the next frame.

@@ -15,7 +15,6 @@ public class DressUpMen : MonoBehaviour
     public Text CoinsText1,CoinsText2,CoinsText3;
     int count,count1,count2,count3;
     public Button[] ShirtsLock,HatsLock,GlassLock;
-    int numbers;
     public Text CoinsAre;
 
     
@@ -108,8 +107,7 @@ public class DressUpMen : MonoBehaviour
             {
                 // The int overload of Random.Range excludes its upper bound, so the reward is 20
                 // to 29 coins.
-                numbers = Random.Range(20, 30);
-                GameManager.Instance.CoinCounter = numbers;
+                GameManager.Instance.CoinCounter = Random.Range(20, 30);
                 GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                 // GetInt returns 0 when "TotalCoins" has never been saved, so a first-time player
                 // starts from 0 and the reward becomes the whole balance.

@@ -26,7 +26,7 @@ public class DyeScene : MonoBehaviour {
     public GameObject TrimMask;
     public GameObject Brush;
     public GameObject BlowerAnim;
-    int color, numbers;
+    int color;
     bool dyeDone, rinseDone, dryDone;
     public Text CoinsAre;
 
@@ -166,8 +166,7 @@ public class DyeScene : MonoBehaviour {
         GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1), 1f).SetEase(Ease.Linear).OnComplete(() => {
             // The upper bound is excluded, so the reward is 20..29 coins. It is added to the saved
             // TotalCoins, and a missing key counts as 0.
-            numbers = Random.Range(20, 30);
-            GameManager.Instance.CoinCounter = numbers;
+            GameManager.Instance.CoinCounter = Random.Range(20, 30);
             GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
             PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
             Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));

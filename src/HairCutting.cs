@@ -33,7 +33,6 @@ public class HairCutting : MonoBehaviour
     public AudioSource[] SoundsArray;
     public AudioSource[] taskArray;
 
-    int numbers;
     public Text CoinsAre;
 
     void Start()
@@ -141,8 +140,7 @@ public class HairCutting : MonoBehaviour
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     // The maximum is excluded, so straightening awards 20 to 29 coins.
-                    numbers = Random.Range(20, 30);
-                    GameManager.Instance.CoinCounter =  numbers;
+                    GameManager.Instance.CoinCounter = Random.Range(20, 30);
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     // A missing "TotalCoins" key reads as 0, so the first award starts the total
                     // from zero.
@@ -174,8 +172,7 @@ public class HairCutting : MonoBehaviour
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
                     // Random.Range(4, 6) gives 4 or 5 coins.
-                    numbers = Random.Range(4, 6);
-                    GameManager.Instance.CoinCounter =  numbers;
+                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
@@ -202,8 +199,7 @@ public class HairCutting : MonoBehaviour
                 if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
-                    numbers = Random.Range(4, 6);
-                    GameManager.Instance.CoinCounter =  numbers;
+                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
@@ -231,8 +227,7 @@ public class HairCutting : MonoBehaviour
                 if (i == 0)
                 GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
                 {
-                    numbers = Random.Range(4, 6);
-                    GameManager.Instance.CoinCounter = numbers ;
+                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));

@@ -30,7 +30,6 @@ public class HairCuttingGirl1 : MonoBehaviour
     private bool cuttingDone;
     private bool dryingDone;
 
-    int numbers;
     public Text CoinsAre;
     // Start is called before the first frame update
     void Start()
@@ -101,8 +100,7 @@ public class HairCuttingGirl1 : MonoBehaviour
             {
                 // The reward is 20 to 29 coins, because the upper bound is excluded. It is added
                 // to the saved TotalCoins, so each completion raises the stored total.
-                numbers = UnityEngine.Random.Range(20, 30);
-                GameManager.Instance.CoinCounter = numbers;
+                GameManager.Instance.CoinCounter = UnityEngine.Random.Range(20, 30);
                 GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                 PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                 Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));

@@ -17,7 +17,6 @@ public class ShavingScene : MonoBehaviour
     public AudioSource[] taskArray;       //For Tasks
 
     private bool trimDone;
-    private int numbers;
 
     public Text CoinsAre;
 
@@ -78,8 +77,7 @@ public class ShavingScene : MonoBehaviour
             GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1), 1f).SetEase(Ease.Linear).OnComplete(() =>
             {
                 // Int Random.Range excludes the upper bound, so the award is 20 to 29.
-                numbers = Random.Range(20, 30);
-                GameManager.Instance.CoinCounter = numbers;
+                GameManager.Instance.CoinCounter = Random.Range(20, 30);
                 GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                 // Adds to the saved total rather than replacing it; a missing key reads as 0, so
                 // the first award of 25 saves 25.

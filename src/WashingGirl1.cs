@@ -16,7 +16,6 @@ public class WashingGirl1 : MonoBehaviour
     bool combDone;
     public AudioSource[] taskArray;
     public AudioSource[] SoundsArray;
-    int numbers;
     public Text CoinsAre;
     // drags are
     // shampo = 0
@@ -133,8 +132,7 @@ public class WashingGirl1 : MonoBehaviour
             {
                 // Random.Range with int bounds excludes the upper bound, so the bonus is 20 to 29
                 // coins.
-                numbers = Random.Range(20, 30);
-                GameManager.Instance.CoinCounter =  numbers;
+                GameManager.Instance.CoinCounter = Random.Range(20, 30);
                 GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                 // The bonus is added onto the persisted total rather than replacing it. Reading
                 // and writing the same key in one expression is needed so that earlier coins are

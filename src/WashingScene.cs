@@ -24,7 +24,6 @@ public class WashingScene : MonoBehaviour {
 
     public GameObject [] Object;
     public AudioSource[] taskArray;
-    int numbers;
     public Text CoinsAre;
 
 	void Start ()
@@ -182,8 +181,7 @@ public class WashingScene : MonoBehaviour {
             {
 
                 // Awards 20 to 29 coins, since the upper bound is exclusive.
-                numbers = Random.Range(20, 30);
-                GameManager.Instance.CoinCounter = numbers;
+                GameManager.Instance.CoinCounter = Random.Range(20, 30);
 
 
                 GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
