@@ -96,7 +96,7 @@ public class AssignAdIds : MonoBehaviour
         }
         catch (Exception e)
         {
-            GeneralScript._instance.SendExceptionEmail(e.Message.ToString(), "function not set");
+            GeneralScript._instance.SendExceptionEmail(e.Message, "function not set");
         }
     }
     public void ShowBanner()
@@ -165,7 +165,7 @@ public class AssignAdIds : MonoBehaviour
         }
         catch (Exception e)
         {
-            GeneralScript._instance.SendExceptionEmail(e.Message.ToString(), "function not set");
+            GeneralScript._instance.SendExceptionEmail(e.Message, "function not set");
         }
     }
     void UpdateAdIds()
@@ -237,7 +237,7 @@ public class InAppCalling : MonoBehaviour
         }
         catch (Exception e)
         {
-            GeneralScript._instance.SendExceptionEmail(e.Message.ToString(), "function not set");
+            GeneralScript._instance.SendExceptionEmail(e.Message, "function not set");
         }
     }
 }

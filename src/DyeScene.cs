@@ -281,12 +281,12 @@ public class DyeScene : MonoBehaviour {
                                     GameObject.Find("Particle2").GetComponent<ParticleSystem>().Play();
                                     SoundsMegic();
                                     SoundsPlay();
-                                    Destroy(GameObject.Find("Shower2").gameObject.GetComponent<BrushDrag>());
-                                    Destroy(GameObject.Find("Shower2").gameObject.GetComponent<BoxCollider>());
+                                    Destroy(GameObject.Find("Shower2").GetComponent<BrushDrag>());
+                                    Destroy(GameObject.Find("Shower2").GetComponent<BoxCollider>());
                                     GameObject.Find("DyeShowerCollider").GetComponent<BoxCollider2D>().enabled = false;
                                     GameObject.Find("watr").GetComponent<ParticleSystem>().Stop();
                                     GameObject.Find("Shower2").transform.localRotation = Quaternion.Euler(0, 0, -33);
-                                    Destroy(GameObject.Find("Shower2").gameObject.GetComponent<ScaleBtnEffect>());
+                                    Destroy(GameObject.Find("Shower2").GetComponent<ScaleBtnEffect>());
                                     GameObject.Find("Shower2").GetComponent<SpriteRenderer>().sortingOrder = 5;
                                     // Any iTween motion on the shower is stopped before
                                     // ShowerBack's DOTween move, so the two don't fight over the
@@ -314,8 +314,8 @@ public class DyeScene : MonoBehaviour {
             GameObject.Find("FinalSound").GetComponent<AudioSource>().Stop();
             SoundsPlay();
             GameObject.Find("BlowerAnim").GetComponent<Animator>().enabled = false;
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<BrushDrag>());
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<BoxCollider>());
+            Destroy(GameObject.Find("Dryer").GetComponent<BrushDrag>());
+            Destroy(GameObject.Find("Dryer").GetComponent<BoxCollider>());
             GameObject.Find("Dryer").GetComponent<SpriteRenderer>().sortingOrder = 5;
             GameObject.Find("DryerCollider").GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("Dryer").transform.localRotation = Quaternion.Euler(0, 0, 0);
@@ -323,7 +323,7 @@ public class DyeScene : MonoBehaviour {
             // its default direction again.
             GameObject.Find("Dryer").transform.localScale = new Vector3(0.805f, 0.805f, 0);
             BlowerAnim.SetActive(false);
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<ScaleBtnEffect>());
+            Destroy(GameObject.Find("Dryer").GetComponent<ScaleBtnEffect>());
             iTween.Stop(GameObject.Find("Dryer"));
             BlowerBack();
             dryDone = true;

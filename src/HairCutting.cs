@@ -113,14 +113,14 @@ public class HairCutting : MonoBehaviour
         TrimMask.SetActive(true);
         // Only tools 0 to 3 get drag and scale effects. The Back methods also touch index 4, so
         // Objects needs at least five entries.
-        Objects[0].gameObject.AddComponent<BrushDrag>();
-        Objects[0].gameObject.AddComponent<ScaleBtnEffect>();
-        Objects[1].gameObject.AddComponent<BrushDrag>();
-        Objects[1].gameObject.AddComponent<ScaleBtnEffect>();
-        Objects[2].gameObject.AddComponent<BrushDrag>();
-        Objects[2].gameObject.AddComponent<ScaleBtnEffect>();
-        Objects[3].gameObject.AddComponent<BrushDrag>();
-        Objects[3].gameObject.AddComponent<ScaleBtnEffect>();
+        Objects[0].AddComponent<BrushDrag>();
+        Objects[0].AddComponent<ScaleBtnEffect>();
+        Objects[1].AddComponent<BrushDrag>();
+        Objects[1].AddComponent<ScaleBtnEffect>();
+        Objects[2].AddComponent<BrushDrag>();
+        Objects[2].AddComponent<ScaleBtnEffect>();
+        Objects[3].AddComponent<BrushDrag>();
+        Objects[3].AddComponent<ScaleBtnEffect>();
     }
 
     void StraightnerBack()
@@ -148,7 +148,7 @@ public class HairCutting : MonoBehaviour
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
                     // Update rewrites this label with the saved total every frame, so the single
                     // award is replaced on the next frame.
-                    CoinsAre.text = (GameManager.Instance.CoinCounter.ToString());
+                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
                       
                 });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
@@ -176,7 +176,7 @@ public class HairCutting : MonoBehaviour
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = (GameManager.Instance.CoinCounter.ToString());
+                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
                       
                 });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
@@ -203,7 +203,7 @@ public class HairCutting : MonoBehaviour
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = (GameManager.Instance.CoinCounter.ToString());
+                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
                     
                 });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
@@ -231,7 +231,7 @@ public class HairCutting : MonoBehaviour
                     GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
                     PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
                     Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = (GameManager.Instance.CoinCounter.ToString());
+                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
                      
                 });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
@@ -336,7 +336,7 @@ public class HairCutting : MonoBehaviour
             GrowMask.SetActive(false);
             // Turns tool 2 back to zero rotation before it returns, since growing rotates the
             // grower tool.
-            Objects[2].gameObject.transform.DORotate(new Vector3(0, 0, 0), 1f, RotateMode.Fast).OnComplete(delegate ()
+            Objects[2].transform.DORotate(new Vector3(0, 0, 0), 1f, RotateMode.Fast).OnComplete(delegate ()
             {
             });
             Destroy(Objects[2].GetComponent<ScaleBtnEffect>());

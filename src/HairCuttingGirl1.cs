@@ -154,8 +154,8 @@ public class HairCuttingGirl1 : MonoBehaviour
         if (GameObject.Find("chair2").GetComponent<SpriteRenderer>().color.a <= 0f && !dryingDone)
         {
             GameObject.Find("BlowerAnim").GetComponent<Animator>().enabled = false;
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<BrushDrag>());
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<BoxCollider>());
+            Destroy(GameObject.Find("Dryer").GetComponent<BrushDrag>());
+            Destroy(GameObject.Find("Dryer").GetComponent<BoxCollider>());
             GameObject.Find("Dryer").GetComponent<SpriteRenderer>().sortingOrder = 5;
             GameObject.Find("Particle3").GetComponent<ParticleSystem>().Play();
             GameObject.Find("FinalSound").GetComponent<AudioSource>().Play();
@@ -165,7 +165,7 @@ public class HairCuttingGirl1 : MonoBehaviour
             GameObject.Find("Dryer").transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
             GameObject.Find("Dryer").transform.localScale = new Vector3(0.805f, 0.805f, 0f);
             BlowerAnim.SetActive(false);
-            Destroy(GameObject.Find("Dryer").gameObject.GetComponent<ScaleBtnEffect>());
+            Destroy(GameObject.Find("Dryer").GetComponent<ScaleBtnEffect>());
             // Destroying ScaleBtnEffect does not end the iTween pulse it started, so the tween is
             // stopped here before the dryer is moved back.
             iTween.Stop(GameObject.Find("Dryer"));

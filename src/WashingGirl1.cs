@@ -141,7 +141,7 @@ public class WashingGirl1 : MonoBehaviour
                 Debug.Log("PlayerPref coins wala = " + (PlayerPrefs.GetInt("TotalCoins")));
                 // This only shows the bonus until the next frame, because Update overwrites
                 // CoinsAre with the saved total every frame.
-                CoinsAre.text = (GameManager.Instance.CoinCounter).ToString();
+                CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
 
             });
         });
@@ -209,11 +209,11 @@ public class WashingGirl1 : MonoBehaviour
                                                                GameObject.Find("Particle2").GetComponent<ParticleSystem>().Play();
                                                                 SoundsMegic();
                                                                 SoundsPlay();
-                                                                Destroy(Object[0].gameObject.GetComponent<BrushDrag>());
+                                                                Destroy(Object[0].GetComponent<BrushDrag>());
                                                                 // This removes a 3D BoxCollider, while the step's
                                                                 // trigger colliders elsewhere are BoxCollider2D, so
                                                                 // the two kinds are handled separately.
-                                                                Destroy(Object[0].gameObject.GetComponent<BoxCollider>());
+                                                                Destroy(Object[0].GetComponent<BoxCollider>());
                                                                 GameObject.Find("ShampoCollider").GetComponent<BoxCollider2D>().enabled = false;
                                                                 ShampoBack();
                                                                 if (GameObject.Find("ShampoSound").GetComponent<AudioSource>().isPlaying)
@@ -260,8 +260,8 @@ public class WashingGirl1 : MonoBehaviour
                                         // opaque.
                                         if (!showerDone)
                                         {
-                                          Destroy(Object[1].gameObject.GetComponent<BrushDrag>());
-                                          Destroy(Object[1].gameObject.GetComponent<BoxCollider>());
+                                          Destroy(Object[1].GetComponent<BrushDrag>());
+                                          Destroy(Object[1].GetComponent<BoxCollider>());
                                           GameObject.Find("ShowerCollider").GetComponent<BoxCollider2D>().enabled = false;
                                           GameObject.Find("watr").GetComponent<ParticleSystem>().Stop();
                                           GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
@@ -307,8 +307,8 @@ public class WashingGirl1 : MonoBehaviour
                                            GameObject.Find("Particle1").GetComponent<ParticleSystem>().Play();
                                                                 SoundsMegic();
                                                                 SoundsPlay();
-                                                                Destroy(Object[2].gameObject.GetComponent<BrushDrag>());
-                                           Destroy(Object[2].gameObject.GetComponent<BoxCollider>());
+                                                                Destroy(Object[2].GetComponent<BrushDrag>());
+                                           Destroy(Object[2].GetComponent<BoxCollider>());
                                             GameObject.Find("TowelCollider").GetComponent<BoxCollider2D>().enabled = false;
                                             TowelBack();
                                             if (GameObject.Find("TowelSound").GetComponent<AudioSource>().isPlaying)
@@ -337,11 +337,11 @@ public class WashingGirl1 : MonoBehaviour
                         // twice would pay twice.
                         if (!combDone)
                         {
-                            Destroy(Object[3].gameObject.GetComponent<BrushDrag>());
-                            Destroy(Object[3].gameObject.GetComponent<BoxCollider>());
+                            Destroy(Object[3].GetComponent<BrushDrag>());
+                            Destroy(Object[3].GetComponent<BoxCollider>());
                             // Only the comb also loses ScaleBtnEffect; the other tools keep theirs
                             // after their step ends.
-                            Destroy(Object[3].gameObject.GetComponent<ScaleBtnEffect>());
+                            Destroy(Object[3].GetComponent<ScaleBtnEffect>());
                             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                             GameObject.Find("Hair33").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                             GameObject.Find("Particle5").GetComponent<ParticleSystem>().Play();

@@ -236,7 +236,7 @@ public class WashingScene : MonoBehaviour {
     void Update()
     {
         // Shows at least two digits: a total of 7 shows as "07", while 120 stays "120".
-        CoinsAre.text = string.Format("{0:00}", (PlayerPrefs.GetInt("TotalCoins")));
+        CoinsAre.text = string.Format("{0:00}", PlayerPrefs.GetInt("TotalCoins"));
         // GameObject.Find returns null for missing or inactive objects, so every object looked up
         // in Update must stay active all scene or this throws. Shampoo ends once Buble1 to Buble8
         // are all fully opaque.
@@ -265,8 +265,8 @@ public class WashingScene : MonoBehaviour {
                                     if (GameObject.Find("Buble8").GetComponent<SpriteRenderer>().color.a >= 1 && !shampooDone)
                                     {
 
-                                        Destroy(Object[0].gameObject.GetComponent<BrushDrag>());
-                                        Destroy(Object[0].gameObject.GetComponent<BoxCollider>());
+                                        Destroy(Object[0].GetComponent<BrushDrag>());
+                                        Destroy(Object[0].GetComponent<BoxCollider>());
                                         GameObject.Find("ShampoCollider").GetComponent<BoxCollider2D>().enabled = false;
                                         ShampoBack();
                                         // DOLocalMove only tweens position, so the rotation snaps
@@ -310,8 +310,8 @@ public class WashingScene : MonoBehaviour {
                             if (GameObject.Find("Drop6").GetComponent<SpriteRenderer>().color.a >= 1 && !showerDone)
                             {
 
-                                Destroy(Object[1].gameObject.GetComponent<BrushDrag>());
-                                Destroy(Object[1].gameObject.GetComponent<BoxCollider>());
+                                Destroy(Object[1].GetComponent<BrushDrag>());
+                                Destroy(Object[1].GetComponent<BoxCollider>());
                                 GameObject.Find("ShowerCollider").GetComponent<BoxCollider2D>().enabled = false;
                                 GameObject.Find("watr").GetComponent<ParticleSystem>().Stop();
                                 GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
@@ -353,8 +353,8 @@ public class WashingScene : MonoBehaviour {
                                 if (GameObject.Find("Drop7").GetComponent<SpriteRenderer>().color.a >= 1 && !towelDone)
                                 {
                                     GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-                                    Destroy(Object[2].gameObject.GetComponent<BrushDrag>());
-                                    Destroy(Object[2].gameObject.GetComponent<BoxCollider>());
+                                    Destroy(Object[2].GetComponent<BrushDrag>());
+                                    Destroy(Object[2].GetComponent<BoxCollider>());
                                     GameObject.Find("TowelCollider").GetComponent<BoxCollider2D>().enabled = false;
                                     TowelBack();
                                     if (GameObject.Find("TowelSound").GetComponent<AudioSource>().isPlaying)
@@ -387,9 +387,9 @@ public class WashingScene : MonoBehaviour {
 
 
                     // The comb also loses ScaleBtnEffect here; the other tools keep theirs.
-                    Destroy(Object[3].gameObject.GetComponent<BrushDrag>());
-                    Destroy(Object[3].gameObject.GetComponent<BoxCollider>());
-                    Destroy(Object[3].gameObject.GetComponent<ScaleBtnEffect>());
+                    Destroy(Object[3].GetComponent<BrushDrag>());
+                    Destroy(Object[3].GetComponent<BoxCollider>());
+                    Destroy(Object[3].GetComponent<ScaleBtnEffect>());
                     GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                     GameObject.Find("CombCollider").GetComponent<BoxCollider2D>().enabled = false;
                     CombBack();
