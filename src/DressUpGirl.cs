@@ -22,7 +22,7 @@ public class DressUpGirl : MonoBehaviour {
     public Text CoinsText2;
 
     public Text CoinsText3;
-    int count1, count2, count3, pesy = 0;
+    int dressSlot, hatSlot, glassSlot, pesy = 0;
 
 
     public Button[] ShirtsLock;
@@ -212,9 +212,9 @@ public class DressUpGirl : MonoBehaviour {
     public void LockClick(int i)
     {
         GameManager.Instance.CoinText = 0;
-        // count1 remembers which slot BuyDress should buy. It stays 0 until a lock is clicked, and
-        // while it is 0 BuyDress does nothing.
-        count1 = i;
+        // dressSlot remembers which slot BuyDress should buy. It stays 0 until a lock is clicked,
+        // and while it is 0 BuyDress does nothing.
+        dressSlot = i;
         if (i == 1) { GameManager.Instance.CoinText = 70; CoinsText1.text = GameManager.Instance.CoinText.ToString(); }
         else if (i == 2) { GameManager.Instance.CoinText = 90; CoinsText1.text = GameManager.Instance.CoinText.ToString(); }
         else if (i == 3) { GameManager.Instance.CoinText = 110; CoinsText1.text = GameManager.Instance.CoinText.ToString(); }
@@ -230,7 +230,7 @@ public class DressUpGirl : MonoBehaviour {
     }
 
     public void BuyDress() {
-        if (count1 == 1)
+        if (dressSlot == 1)
         {
             // The prices here must match the ones LockClick shows. A slot already owned fails the
             // flag check and takes the same not-enough-coins path as a short balance.
@@ -260,7 +260,7 @@ public class DressUpGirl : MonoBehaviour {
             }
         }
 
-        if (count1 == 2)
+        if (dressSlot == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90 && PlayerPrefs.GetInt("frok5") == 0)
             {
@@ -281,7 +281,7 @@ public class DressUpGirl : MonoBehaviour {
             }
         }
 
-        if (count1 == 3)
+        if (dressSlot == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("frok6") == 0)
             {
@@ -316,11 +316,11 @@ public class DressUpGirl : MonoBehaviour {
 
     /// <summary>
     /// This works like LockClick, but for bands: slots 1 to 3 cost 70, 90, 110 and map to Hat4 to
-    /// Hat6. count2 stays 0 until a lock is clicked.
+    /// Hat6. hatSlot stays 0 until a lock is clicked.
     /// </summary>
     public void LockClickBands(int i) {
         GameManager.Instance.CoinText = 0;
-        count2 = i;
+        hatSlot = i;
 
         if (i == 1) { GameManager.Instance.CoinText = 70; CoinsText2.text = GameManager.Instance.CoinText.ToString(); }
         else if (i == 2) { GameManager.Instance.CoinText = 90; CoinsText2.text = GameManager.Instance.CoinText.ToString(); }
@@ -341,7 +341,7 @@ public class DressUpGirl : MonoBehaviour {
     /// </summary>
     public void BuyBands() {
 
-        if (count2 == 1)
+        if (hatSlot == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 70 && PlayerPrefs.GetInt("band4") == 0 )
             {
@@ -364,7 +364,7 @@ public class DressUpGirl : MonoBehaviour {
 
 
 
-        if (count2 == 2) {
+        if (hatSlot == 2) {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90&& PlayerPrefs.GetInt("band5") == 0)
             {
                 PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") - 90); print("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
@@ -383,7 +383,7 @@ public class DressUpGirl : MonoBehaviour {
 
             }
         }
-        if (count2 == 3) { if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("band6") == 0)
+        if (hatSlot == 3) { if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("band6") == 0)
             {
                 PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") - 110); print("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
                 GameObject.Find("Hat6").GetComponent<Button>().enabled = true;
@@ -408,11 +408,11 @@ public class DressUpGirl : MonoBehaviour {
 
     /// <summary>
     /// This works like LockClick, but for necklaces: slots 1 to 3 cost 70, 90, 110 and map to
-    /// Glasses4 to Glasses6 through count3.
+    /// Glasses4 to Glasses6 through glassSlot.
     /// </summary>
     public void LockClickNeclace(int i) {
         GameManager.Instance.CoinText = 0;
-        count3 = i;
+        glassSlot = i;
         if (i == 1) { GameManager.Instance.CoinText = 70; CoinsText3.text = GameManager.Instance.CoinText.ToString(); }
         else if (i == 2) { GameManager.Instance.CoinText = 90; CoinsText3.text = GameManager.Instance.CoinText.ToString(); }
         else if (i == 3) { GameManager.Instance.CoinText = 110; CoinsText3.text = GameManager.Instance.CoinText.ToString(); }
@@ -433,7 +433,7 @@ public class DressUpGirl : MonoBehaviour {
     public void BuyGlass()
     {
         print("Necles buying");
-        if (count3 == 1)
+        if (glassSlot == 1)
         {
             print("Necles");
 
@@ -456,7 +456,7 @@ public class DressUpGirl : MonoBehaviour {
 
             }
         }
-        if (count3 == 2)
+        if (glassSlot == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90 && PlayerPrefs.GetInt("neclace5") == 0)
             {
@@ -476,7 +476,7 @@ public class DressUpGirl : MonoBehaviour {
 
             }
         }
-        if (count3 ==3)
+        if (glassSlot ==3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("neclace6") == 0)
             {

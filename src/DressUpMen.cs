@@ -13,7 +13,7 @@ public class DressUpMen : MonoBehaviour
     public AudioSource[] SoundsArray,taskArray;
     public GameObject DressBar,HatsBar,GlassBar;
     public Text CoinsText1,CoinsText2,CoinsText3;
-    int count,count1,count2,count3;
+    int count,dressSlot,hatSlot,glassSlot;
     public Button[] ShirtsLock,HatsLock,GlassLock;
     public Text CoinsAre;
 
@@ -263,15 +263,15 @@ public class DressUpMen : MonoBehaviour
     }
 
     /// <summary>
-    /// i picks the locked shirt, 1 to 3, priced 70, 90 and 110. It is kept in count1 so BuyDress
-    /// knows which shirt the open panel refers to. Any other i opens the panel with CoinsText1
-    /// unchanged.
+    /// i picks the locked shirt, 1 to 3, priced 70, 90 and 110. It is kept in dressSlot so
+    /// BuyDress knows which shirt the open panel refers to. Any other i opens the panel with
+    /// CoinsText1 unchanged.
     /// </summary>
     public void LockClick(int i)
     {
         // CoinText is reset first so an unlisted i leaves it at 0 rather than the previous price.
         GameManager.Instance.CoinText = 0;
-        count1 = i;
+        dressSlot = i;
         if( i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -315,7 +315,7 @@ public class DressUpMen : MonoBehaviour
     /// </summary>
     public void BuyDress()
     {
-        if (count1 == 1)
+        if (dressSlot == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Dress5") == 0)
             {
@@ -361,7 +361,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count1 == 2)
+        if (dressSlot == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Dress6") == 0)
             {
@@ -405,7 +405,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count1 == 3)
+        if (dressSlot == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Dress7") == 0)
             {
@@ -468,7 +468,7 @@ public class DressUpMen : MonoBehaviour
     public void LockClickHat(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count2 = i;
+        hatSlot = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -514,7 +514,7 @@ public class DressUpMen : MonoBehaviour
     /// </summary>
     public void BuyHat()
     {
-        if (count2 == 1)
+        if (hatSlot == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Hat4") == 0)
             {
@@ -556,7 +556,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count2 == 2)
+        if (hatSlot == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Hat5") == 0)
             {
@@ -598,7 +598,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count2 == 3)
+        if (hatSlot == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Hat6") == 0)
             {
@@ -642,7 +642,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count2 == 4)
+        if (hatSlot == 4)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 130 && PlayerPrefs.GetInt("Hat7") == 0)
             {
@@ -693,7 +693,7 @@ public class DressUpMen : MonoBehaviour
     public void LockClickGlass(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count3 = i;
+        glassSlot = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -734,7 +734,7 @@ public class DressUpMen : MonoBehaviour
     /// </summary>
     public void BuyGlass()
     {
-        if (count3 == 1)
+        if (glassSlot == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Glass4") == 0)
             {
@@ -776,7 +776,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count3 == 2)
+        if (glassSlot == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Glass5") == 0)
             {
@@ -820,7 +820,7 @@ public class DressUpMen : MonoBehaviour
             }
 
         }
-        if (count3 == 3)
+        if (glassSlot == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Glass6") == 0)
             {

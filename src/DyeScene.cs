@@ -75,19 +75,19 @@ public class DyeScene : MonoBehaviour {
         });
     }
     public void SoundsPlay() {
-        int type;
+        int rand;
         // Random.Range with ints excludes the upper bound, so this gives 0..5 and taskArray needs
         // at least 6 sources.
-        type = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + type);
-        taskArray[type].Play();
+        rand = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + rand);
+        taskArray[rand].Play();
     }
     public void SoundsMegic() {
-        int type;
+        int rand;
         // This index is also 0..5, so SoundsArray needs at least 6 entries.
-        type = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + type);
-        SoundsArray[type].Play();
+        rand = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + rand);
+        SoundsArray[rand].Play();
     }
     void ColorSelection(int num) {
         SoundsPlay();

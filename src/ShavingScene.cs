@@ -110,17 +110,17 @@ public class ShavingScene : MonoBehaviour
     public void SoundsPlay()
     {
         // Picks index 0 to 5, so taskArray needs at least six entries.
-        int plcount = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + plcount);
-        taskArray[plcount].Play();
+        int rand = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + rand);
+        taskArray[rand].Play();
     }
 
     public void SoundsMegic()
     {
         // Picks index 0 to 5, so SoundsArray needs at least six entries.
-        int plcount = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + plcount);
-        SoundsArray[plcount].Play();
+        int rand = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + rand);
+        SoundsArray[rand].Play();
     }
     void Home()
     {
