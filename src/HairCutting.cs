@@ -131,29 +131,26 @@ public class HairCutting : MonoBehaviour
             GameObject.Find("Objects").transform.DOLocalMove(new Vector3(-15.73f, 0f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
             {
             });
-            // The Next tween and its award callback are started on the first pass only, so the
-            // award is given once.
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
-                if (i == 0)
-                GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
-                {
-                    // The maximum is excluded, so straightening awards 20 to 29 coins.
-                    GameManager.Instance.CoinCounter = Random.Range(20, 30);
-                    GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
-                    // A missing "TotalCoins" key reads as 0, so the first award starts the total
-                    // from zero.
-                    PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
-                    Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    // Update rewrites this label with the saved total every frame, so the single
-                    // award is replaced on the next frame.
-                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
-                      
-                });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
                 iTween.Stop(Objects[i]);
             }
+            GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
+            {
+                // The maximum is excluded, so straightening awards 20 to 29 coins.
+                GameManager.Instance.CoinCounter = Random.Range(20, 30);
+                GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
+                // A missing "TotalCoins" key reads as 0, so the first award starts the total
+                // from zero.
+                PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
+                Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
+                // Update rewrites this label with the saved total every frame, so the single
+                // award is replaced on the next frame.
+                CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
+                  
+            });
         });
     }
 
@@ -168,20 +165,19 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
-                if (i == 0)
-                GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
-                {
-                    // Random.Range(4, 6) gives 4 or 5 coins.
-                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
-                    GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
-                    PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
-                    Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
-                      
-                });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
                 iTween.Stop(Objects[i]);
             }
+            GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
+            {
+                // Random.Range(4, 6) gives 4 or 5 coins.
+                GameManager.Instance.CoinCounter = Random.Range(4, 6);
+                GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
+                PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
+                Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
+                CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
+                  
+            });
         });
     }
 
@@ -196,19 +192,18 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
-                if (i == 0)
-                GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
-                {
-                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
-                    GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
-                    PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
-                    Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
-                    
-                });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
                 iTween.Stop(Objects[i]);
             }
+            GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
+            {
+                GameManager.Instance.CoinCounter = Random.Range(4, 6);
+                GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
+                PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
+                Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
+                CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
+                
+            });
         });
     }
 
@@ -224,19 +219,18 @@ public class HairCutting : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 Destroy(Objects[i].GetComponent<BrushDrag>());
-                if (i == 0)
-                GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
-                {
-                    GameManager.Instance.CoinCounter = Random.Range(4, 6);
-                    GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
-                    PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
-                    Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
-                    CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
-                     
-                });
                 Destroy(Objects[i].GetComponent<ScaleBtnEffect>());
                 iTween.Stop(Objects[i]);
             }
+            GameObject.Find("Next").transform.DOLocalMove(new Vector3(2.87f, 0.5f, 1f), 1f, false).SetEase(Ease.Linear).OnComplete(delegate ()
+            {
+                GameManager.Instance.CoinCounter = Random.Range(4, 6);
+                GameObject.Find("CoinsParticle").GetComponent<ParticleSystem>().Play();
+                PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
+                Debug.Log("PlayerPref coins wala = " + PlayerPrefs.GetInt("TotalCoins"));
+                CoinsAre.text = GameManager.Instance.CoinCounter.ToString();
+                 
+            });
         });
     }
 

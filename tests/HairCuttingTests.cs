@@ -29,11 +29,11 @@ public class HairCuttingTests
     }
 
     [Theory]
-    [InlineData("straightner", "Straight", 46, "Straight")]
-    [InlineData("Roller", "Curl", 46, "Curly")]
-    [InlineData("Grower", "Grow", 44, "Grow")]
-    [InlineData("Trimmer", "Trim", 44, "Trim")]
-    public void EachStyleIsDoneAtItsThreshold(string tool, string prefix, int threshold, string flag)
+    [InlineData("straightner", "Straight", 46, "Straight", 20, 29)]
+    [InlineData("Roller", "Curl", 46, "Curly", 4, 5)]
+    [InlineData("Grower", "Grow", 44, "Grow", 4, 5)]
+    [InlineData("Trimmer", "Trim", 44, "Trim", 4, 5)]
+    public void EachStyleIsDoneAtItsThreshold(string tool, string prefix, int threshold, string flag, int minCoins, int maxCoins)
     {
         Cut("HairCutting", 30);
         Play.Do("drag " + tool + " " + Patches(prefix, 1, threshold - 1), "frames 130");
@@ -41,7 +41,7 @@ public class HairCuttingTests
         Assert.False((bool)typeof(GameManager).GetField(flag).GetValue(GameManager.Instance));
         Play.Do("drag " + tool + " " + prefix + threshold, "frames 130");
         Assert.True((bool)typeof(GameManager).GetField(flag).GetValue(GameManager.Instance));
-        Assert.InRange(Coins, tool == "straightner" ? 20 : 4, tool == "straightner" ? 29 : 5);
+        Assert.InRange(Coins, minCoins, maxCoins);
     }
 
     [Fact]
